@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using ORiN2;
 using ORiN2.ManagedCaoProvBase;
-using CaoProv.Dummy.Base;
 
 namespace CaoProv.Dummy.ControlBoard
 {

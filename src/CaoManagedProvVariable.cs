@@ -58,8 +58,7 @@ namespace CaoProv.Dummy.ControlBoard
         {
             get
             {
-                // The panel matches this variable's Name case-sensitively, unlike FinalInitialize.
-                // A casing difference therefore raises ArgumentException here.
+                // The panel matches this variable's Name ignoring case, as FinalInitialize does.
                 int attribute = (int)GetDevicePanel().Execute(PanelDummyPanel.GET_ATTRIBUTE, Name);
                 return attribute;
             }

@@ -235,7 +235,8 @@ namespace CaoProv.Dummy.ControlBoard
         /// <returns>関数結果。通常は null</returns>
         public override object Execute(string command, object data = null)
         {
-            // The command name is matched exactly, including case.
+            // The command name is matched exactly, including case; the variable name ignoring case,
+            // as in GetVariableValue.
             if (command == GET_ATTRIBUTE)
             {
                 // dataは変数名として解釈する
@@ -247,7 +248,7 @@ namespace CaoProv.Dummy.ControlBoard
                     {
                         ctrl = (VariableControl)item;
                         // 対象の変数を取得
-                        if (ctrl.VariableName == variableName)
+                        if (ctrl.VariableName.Equals(variableName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
                             int attribute = ctrl.Attribute;
                             return attribute;

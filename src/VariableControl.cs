@@ -267,18 +267,4 @@ namespace CaoProv.Dummy.ControlBoard
         }
 
     }
-    /// <summary>
-    /// 生成するコントロールのタイプを表します。
-    /// </summary>
-    public enum VariableControlType
-    {
-        /// <summary>
-        /// ボタンコントロールを生成します。
-        /// </summary>
-        Button,
-        /// <summary>
-        /// テキストボックスコントロールを生成します。
-        /// </summary>
-        Text
-    }
 }

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using ORiN2;
 using ORiN2.ManagedCaoProvBase;
-using CaoProv.Dummy.Base;
 
 namespace CaoProv.Dummy.ControlBoard
 {
