@@ -27,11 +27,10 @@ namespace ORiN2.DummyBase
         /// </summary>
         public override void Connect(string bstrName, string bstrOption)
         {
-            Name = bstrName;
             Panel = CreatePanel();
             Panel.Controller = this;
             ToolStrip toolStrip = new ToolStrip();
-            toolStrip.Items.Add(new ToolStripButton() { Image = Panel.GetIcon(), ToolTipText = Panel.GetTitle(), DisplayStyle = ToolStripItemDisplayStyle.Image });
+            toolStrip.Items.Add(new ToolStripButton() { Image = Panel.GetIcon(), ToolTipText = Panel.GetTitle() });
             _window = new Form() { Text = Panel.GetTitle(), Icon = Panel.GetFormIcon() };
             Panel.Top = toolStrip.Height;
             _window.Controls.Add(Panel);
