@@ -16,6 +16,7 @@ namespace CaoProv.Dummy.ControlBoard
         /// value is read back from the on-screen control. User edits reset it to null.
         /// </summary>
         object _value;
+        VariableControlType _controlType;
         Color _onBackColor = Color.Green;
         Color _onForeColor = Color.White;
         Color _offBackColor = Color.LightGray;
@@ -122,16 +123,13 @@ namespace CaoProv.Dummy.ControlBoard
         {
             get
             {
-                // Text and Button are told apart only by txtValue's visibility; no separate field
-                // stores the type.
-                if (txtValue.Visible)
-                {
-                    return VariableControlType.Text;
-                }
-                return VariableControlType.Button;
+                // The type is kept in its own field, as txtValue.Visible is false while the
+                // window is hidden.
+                return _controlType;
             }
             set
             {
+                _controlType = value;
                 bool visibleValue = (value == VariableControlType.Text);
                 // Both controls fill the same docked area, so exactly one of them is shown.
                 chkOnOff.Visible = !visibleValue;

@@ -138,6 +138,9 @@ InitialValue=Lamp 2
             Assert.Equal(8.5, _controller.AddVariable("Speed").Value);
             Assert.Equal("manual", _controller.AddVariable("Mode").Value);
             Assert.Equal("Lamp 1", _controller.AddVariable("Lamp1").Value);
+            // A hidden window keeps each row's type.
+            Window().Hide();
+            Assert.Equal(8.5, _controller.AddVariable("Speed").Value);
         }
 
         [Fact]
