@@ -59,8 +59,7 @@ namespace CaoProv.Dummy.ControlBoard
             get
             {
                 // The panel matches this variable's Name ignoring case, as FinalInitialize does.
-                int attribute = (int)GetDevicePanel().Execute(PanelDummyPanel.GET_ATTRIBUTE, Name);
-                return attribute;
+                return (int)GetDevicePanel().Execute(PanelDummyPanel.GET_ATTRIBUTE, Name);
             }
         }
 

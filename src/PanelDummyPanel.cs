@@ -200,8 +200,7 @@ namespace CaoProv.Dummy.ControlBoard
             // NotSupportedException.
             if (caoObj is CaoManagedProvController)
             {
-                string[] dummy = GetVariableNameList();
-                List<string> list = new List<string>(dummy);
+                List<string> list = new List<string>(GetVariableNameList());
                 try
                 {
                     // Controller直下に変数がある場合は先に作成しておく
@@ -250,8 +249,7 @@ namespace CaoProv.Dummy.ControlBoard
                         // 対象の変数を取得
                         if (ctrl.VariableName.Equals(variableName, StringComparison.InvariantCultureIgnoreCase) == true)
                         {
-                            int attribute = ctrl.Attribute;
-                            return attribute;
+                            return ctrl.Attribute;
                         }
                     }
                 }
