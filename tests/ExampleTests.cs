@@ -8,7 +8,7 @@ using Xunit;
 namespace CaoProv.Dummy.ControlBoard.Tests
 {
     /// <summary>
-    /// J10: the example start, on the shipped Panel.ini.
+    /// The example start, on the shipped Panel.ini.
     /// </summary>
     public class ExampleTests
     {

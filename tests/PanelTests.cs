@@ -13,7 +13,7 @@ using Xunit;
 namespace CaoProv.Dummy.ControlBoard.Tests
 {
     /// <summary>
-    /// J2 to J9, through the controller as the host calls it, on a Panel.ini of the tests' own.
+    /// The controller and its panel as the host calls them, on a Panel.ini of the tests' own.
     /// </summary>
     public class PanelTests : IDisposable
     {

@@ -4,7 +4,7 @@ using Xunit;
 namespace CaoProv.Dummy.ControlBoard.Tests
 {
     /// <summary>
-    /// J1: the installer registers and unregisters the provider.
+    /// The installer registers and unregisters the provider.
     /// </summary>
     public class ProviderInstallerTests
     {
